@@ -1,0 +1,37 @@
+using UnityEngine;
+
+public class ExampleWheelController : MonoBehaviour
+{
+    static class Uniforms
+    {
+        internal static readonly int _MotionAmount = Shader.PropertyToID("_MotionAmount");
+    }
+
+    public float acceleration;
+    public Renderer motionVectorRenderer;
+
+    Rigidbody m_Rigidbody;
+
+    void Start()
+    {
+        m_Rigidbody = GetComponent<Rigidbody>();
+        m_Rigidbody.maxAngularVelocity = 100f;
+    }
+
+    void Update()
+    {
+        if (Input.GetKey(KeyCode.UpArrow))
+        {
+            m_Rigidbody.AddRelativeTorque(new Vector3(-1f * acceleration, 0f, 0f), ForceMode.VelocityChange);
+        }
+        else if (Input.GetKey(KeyCode.DownArrow))
+        {
+            m_Rigidbody.AddRelativeTorque(new Vector3(1f * acceleration, 0f, 0f), ForceMode.VelocityChange);
+        }
+
+        float motionAmount = -m_Rigidbody.angularVelocity.x / 100f;
+
+        if (motionVectorRenderer)
+            motionVectorRenderer.material.SetFloat(Uniforms._MotionAmount, Mathf.Clamp(motionAmount, -0.25f, 0.25f));
+    }
+}

@@ -1,0 +1,4 @@
+namespace UnityEngine.PostProcessing
+{
+    public sealed class TrackballGroupAttribute : PropertyAttribute {}
+}

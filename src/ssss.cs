@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ssss : MonoBehaviour {
+	void Start () {
+
+
+	}
+
+	void Update () {
+
+	}
+}
