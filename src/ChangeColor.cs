@@ -11,7 +11,7 @@ public class ChangeColor : MonoBehaviour {
 	public void SetColor(int id)
     {
 		string a = "CarColor";
-		int carID = PlayerPrefs.GetInt("CarID");
+		int carID = PlayerPrefs.GetInt("ChosenCar");
 		PlayerPrefs.SetInt(a + carID.ToString(), id);
 		foreach (GameObject g in cubes)
         {
