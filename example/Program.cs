@@ -1,5 +1,4 @@
-// The example host does the engine's part: it builds the scenes in code, wakes and starts the scripts,
-// and turns each typed line into a scene, a key or a button press, then runs a frame.
+// The example host does the engine's part: it builds the scenes, starts the scripts and runs frames.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -7,15 +6,14 @@ using UnityEngine.PostProcessing;
 
 public static class Program
 {
-	public static readonly Color[] palette = { new Color(1, 0, 0), new Color(0, 1, 0), new Color(0, 0, 1) };
+	public static Color[] palette = { new Color(1, 0, 0), new Color(0, 1, 0), new Color(0, 0, 1) };
 
 	static void Main()
 	{
 		Load("garage");
 		for (string line; (line = Console.ReadLine()) != null; Frame())
 		{
-			var w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			if (w.Length == 0) continue;
+			var w = line.Split(' ');
 			if (w[0] == "load") Load(w[1]);
 			else if (Enum.TryParse(w[0], out KeyCode key)) Input.pressed.Add(key);
 			else if (w.Length > 1) GameObject.scene.FirstOrDefault(g => g.name == w[0])?.SendMessage(w[1], w.Length > 2 ? int.Parse(w[2]) : null);
@@ -37,8 +35,7 @@ public static class Program
 			paint.cubes = cars;
 			first.AddComponent<promo>();
 			var ads = first.AddComponent<AdManager>();
-			ads.bannerId = "banner";
-			ads.interstitialId = "interstitial";
+			ads.bannerId = ads.interstitialId = "test";
 		}
 		else GameObject.scene.RemoveAll(cars.Contains);
 		if (scene == "track")
@@ -64,16 +61,18 @@ public static class Program
 		var camera = new GameObject("Camera");
 		camera.AddComponent<PostProcessingBehaviour>();
 		camera.AddComponent<SetVFX>().garage = scene == "garage" ? first : null;
-		foreach (var message in new[] { "Awake", "Start" })
-			for (int i = 0; i < GameObject.scene.Count; i++) GameObject.scene[i].SendMessage(message);
+		Send("Awake");
+		Send("Start");
 	}
 
-	// Update on each active loaded object, then the keys are let go
 	public static void Frame()
 	{
-		for (int i = 0; i < GameObject.scene.Count; i++) if (GameObject.scene[i].activeSelf) GameObject.scene[i].SendMessage("Update");
+		Send("Update");
 		Input.pressed.Clear();
 	}
+
+	// Update only to the active objects; those spawned meanwhile get it too
+	static void Send(string message) { for (int i = 0; i < GameObject.scene.Count; i++) if (message != "Update" || GameObject.scene[i].activeSelf) GameObject.scene[i].SendMessage(message); }
 
 	static GameObject Car(int number)
 	{

@@ -1,7 +1,7 @@
-// Stand-in for the pause menu's AdMob plug-in: no ad network; a loaded interstitial is written as shown, once.
+// Stand-in for the pause menu's AdMob plug-in, with no ad network.
 public class AdmobAd
 {
-	static AdmobAd instance = new AdmobAd();
+	static AdmobAd instance = new();
 	bool loaded;
 	public static AdmobAd Instance() => instance;
 	public void LoadInterstitialAd() => loaded = true;

@@ -1,4 +1,4 @@
-// Stand-in for Realistic Car Controller's car: no driving here, only the switches that the pause menu sets.
+// Stand-in for Realistic Car Controller's car: only the switches that the pause menu sets.
 using UnityEngine;
 
 public class RCC_CarControllerV3 : MonoBehaviour
