@@ -15,6 +15,5 @@ public class Admob
 	public bool isInterstitialReady() => ready;
 	public void showBannerRelative(AdSize size, AdPosition position, int marginY, string name) => System.Console.WriteLine("banner " + name + " shown");
 	public void removeBanner(string name) => System.Console.WriteLine("banner " + name + " removed");
-
 	public void showInterstitial() { ready = false; System.Console.WriteLine("interstitial shown"); }
 }
