@@ -48,8 +48,7 @@ public class CarChanger : MonoBehaviour
 
 	void Start()
 	{
-		int AAA = PlayerPrefs.GetInt("ChosenCar");
-		Cars[AAA].SetActive(true);
+		Cars[PlayerPrefs.GetInt("ChosenCar")].SetActive(true);
 	}
 
 }
