@@ -10,9 +10,8 @@ public class ChangeColor : MonoBehaviour {
 
 	public void SetColor(int id)
     {
-		string a = "CarColor";
 		int carID = PlayerPrefs.GetInt("ChosenCar");
-		PlayerPrefs.SetInt(a + carID.ToString(), id);
+		PlayerPrefs.SetInt("CarColor" + carID.ToString(), id);
 		foreach (GameObject g in cubes)
         {
 			g.GetComponent<ColorLoader>().mat.color = Colors[id];
